@@ -137,5 +137,15 @@ namespace SYSADEX.SDK.DeviceConnect.Tests
             var notLinked = await Assert.ThrowsAsync<SysadexWebServiceException>(() => api.GetDeviceDetailsAsync("lock-2", anna));
             Assert.Equal(HttpStatusCode.NotFound, notLinked.StatusCode);
         }
+
+        [Fact]
+        public async Task DeviceConnectClientCallsWithTheKeptKey()
+        {
+            var client = new DeviceConnectClient(service.BaseAddress, new UserAuthKey("ben-key"), null);
+
+            await client.ExecuteRemoteCommandAsync("lock-2", new RemoteCommandExecutionRequest("lock", "setting", new Dictionary<string, object> { { "locked", false } }));
+
+            Assert.Equal(false, client.GetDeviceStatus("lock-2").State["locked"]);
+        }
     }
 }
