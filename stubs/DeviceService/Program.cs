@@ -29,18 +29,24 @@ namespace DeviceService
                 return authorization.StartsWith("Bearer ") ? data.Users.FirstOrDefault(u => u.Key == authorization.Substring(7)) : null;
             }
 
-            // Answers for the user's device, or 401 for an unknown key and 404 for a device the user is not linked to.
-            IResult ForDevice(HttpRequest request, string deviceId, Func<User, Device, IResult> reply)
+            // Answers for the user of the key, or 401 for an unknown key.
+            IResult ForUser(HttpRequest request, Func<User, IResult> reply)
             {
                 User user = FindUser(request);
                 if (user == null)
                     return Results.Json(new { error = "unknown auth key" }, statusCode: 401);
-                Device device = data.Devices.FirstOrDefault(d => d.DeviceId == deviceId && d.Users.ContainsKey(user.UserId));
-                if (device == null)
-                    return Results.Json(new { error = "no device " + deviceId + " for this user" }, statusCode: 404);
                 lock (data)
-                    return reply(user, device);
+                    return reply(user);
             }
+
+            // Answers for the user's device, or 404 for a device the user is not linked to.
+            IResult ForDevice(HttpRequest request, string deviceId, Func<User, Device, IResult> reply) => ForUser(request, user =>
+            {
+                Device device = data.Devices.FirstOrDefault(d => d.DeviceId == deviceId && d.Users.ContainsKey(user.UserId));
+                return device == null
+                    ? Results.Json(new { error = "no device " + deviceId + " for this user" }, statusCode: 404)
+                    : reply(user, device);
+            });
 
             object Detail(User user, Device d) => new { d.DeviceId, d.DeviceType, d.DeviceName, role = d.Users[user.UserId], d.SerialNumber, d.Model };
 
@@ -55,19 +61,9 @@ namespace DeviceService
             const string deviceRoute = userRoute + "/devices/{deviceId}";
 
             app.MapGet(userRoute + "/devicelist", (HttpRequest request, string type) =>
-            {
-                User user = FindUser(request);
-                if (user == null)
-                    return Results.Json(new { error = "unknown auth key" }, statusCode: 401);
-                return Results.Json(data.Devices.Where(d => d.Users.ContainsKey(user.UserId) && (string.IsNullOrEmpty(type) || d.DeviceType == type)).Select(d => Detail(user, d)));
-            });
+                ForUser(request, user => Results.Json(data.Devices.Where(d => d.Users.ContainsKey(user.UserId) && (string.IsNullOrEmpty(type) || d.DeviceType == type)).Select(d => Detail(user, d)).ToList())));
             app.MapGet(userRoute + "/getfavorites", (HttpRequest request) =>
-            {
-                User user = FindUser(request);
-                if (user == null)
-                    return Results.Json(new { error = "unknown auth key" }, statusCode: 401);
-                return Results.Json(new { favorites = data.Devices.Where(d => user.Favorites.Contains(d.DeviceId) && d.Users.ContainsKey(user.UserId)).Select(d => Detail(user, d)) });
-            });
+                ForUser(request, user => Results.Json(new { favorites = data.Devices.Where(d => user.Favorites.Contains(d.DeviceId) && d.Users.ContainsKey(user.UserId)).Select(d => Detail(user, d)).ToList() })));
             app.MapGet(deviceRoute + "/details", (HttpRequest request, string deviceId) =>
                 ForDevice(request, deviceId, (user, d) => Results.Json(new { d.DeviceId, d.DeviceType, d.DeviceName, d.SerialNumber, d.Model })));
             app.MapGet("/dconnect/api/v2/user/devices/{deviceId}/status", (HttpRequest request, string deviceId) =>
