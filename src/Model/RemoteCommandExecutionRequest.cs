@@ -112,6 +112,7 @@ namespace SYSADEX.SDK.DeviceConnect.Model
                 (
                     this.Parameters == other.Parameters ||
                     this.Parameters != null &&
+                    other.Parameters != null &&
                     this.Parameters.SequenceEqual(other.Parameters)
                 );
         }
@@ -135,10 +136,9 @@ namespace SYSADEX.SDK.DeviceConnect.Model
                 if (this.CommandType != null)
                     hash = hash * 59 + this.CommandType.GetHashCode();
 
-                // Dictionary.GetHashCode is reference-based, so two requests that Equals reports
-                // equal can still hash differently.
+                // The dictionary's Count is folded in, as its own hash is reference-based.
                 if (this.Parameters != null)
-                    hash = hash * 59 + this.Parameters.GetHashCode();
+                    hash = hash * 59 + this.Parameters.Count;
 
                 return hash;
             }

@@ -162,6 +162,7 @@ namespace SYSADEX.SDK.DeviceConnect.Model
                 (
                     this.Metadata == other.Metadata ||
                     this.Metadata != null &&
+                    other.Metadata != null &&
                     this.Metadata.SequenceEqual(other.Metadata)
                 );
         }
@@ -196,10 +197,9 @@ namespace SYSADEX.SDK.DeviceConnect.Model
                 if (this.Model != null)
                     hash = hash * 59 + this.Model.GetHashCode();
 
-                // Dictionary.GetHashCode is reference-based, so two details that Equals reports
-                // equal can still land in different hash buckets.
+                // The dictionary's Count is folded in, as its own hash is reference-based.
                 if (this.Metadata != null)
-                    hash = hash * 59 + this.Metadata.GetHashCode();
+                    hash = hash * 59 + this.Metadata.Count;
 
                 return hash;
             }

@@ -17,9 +17,18 @@ namespace SYSADEX.SDK.DeviceConnect.Tests
             Assert.Contains("\"parameters\": {", json);
             Assert.DoesNotContain("commandType", new RemoteCommandExecutionRequest("power").ToJson());
 
-            Assert.True(request.Equals(new RemoteCommandExecutionRequest("power", "control", new Dictionary<string, object> { { "power", "on" } })));
+            var same = new RemoteCommandExecutionRequest("power", "control", new Dictionary<string, object> { { "power", "on" } });
+            Assert.True(request.Equals(same));
+            Assert.Equal(request.GetHashCode(), same.GetHashCode());
+            Assert.False(request.Equals(new RemoteCommandExecutionRequest("power", "control")));
             Assert.False(request.Equals(new RemoteCommandExecutionRequest("power", "control", new Dictionary<string, object> { { "power", "off" } })));
             Assert.False(request.Equals(new RemoteCommandExecutionRequest("reset", "control", request.Parameters)));
+
+            var detail = new UserDeviceDetail("lock-1", "lock", Metadata: new Dictionary<string, object> { { "floor", 1 } });
+            var sameDetail = new UserDeviceDetail("lock-1", "lock", Metadata: new Dictionary<string, object> { { "floor", 1 } });
+            Assert.True(detail.Equals(sameDetail));
+            Assert.Equal(detail.GetHashCode(), sameDetail.GetHashCode());
+            Assert.False(detail.Equals(new UserDeviceDetail("lock-1", "lock")));
         }
     }
 }
