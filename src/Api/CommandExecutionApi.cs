@@ -22,7 +22,7 @@ namespace SYSADEX.SDK.DeviceConnect.Api
             // The URL keeps the {deviceId} placeholder. The value is passed through PathParams for
             // the base client to put into the path.
             SysadexRequestDetails requestDetail = new SysadexRequestDetails(){URL = "/dconnect/api/v1/user/devices/{deviceId}/command",Authkey = authKey,RequestHttpMethod = new HttpMethod("POST"),RequestHeaders = new System.Collections.Generic.Dictionary<string, string>(),ResponseHeaders = new System.Collections.Generic.Dictionary<string, string>(),PathParams = new System.Collections.Generic.List<object>(),QueryParams = new System.Collections.Generic.Dictionary<string, object>()};
-            ((System.Collections.Generic.List<object>)requestDetail.PathParams).Add(deviceId);
+            requestDetail.PathParams.Add(deviceId);
             // The request object becomes the POST body. Its null members are omitted by the data
             // contract.
             requestDetail.Entity = remoteCommandExecutionRequest;
@@ -34,7 +34,7 @@ namespace SYSADEX.SDK.DeviceConnect.Api
         public async Task<CommandExecutionResponse> ExecuteRemoteCommandAsync(string deviceId, RemoteCommandExecutionRequest remoteCommandExecutionRequest, UserAuthKey authKey)
         {
             SysadexRequestDetails requestDetail = new SysadexRequestDetails(){URL = "/dconnect/api/v1/user/devices/{deviceId}/command",Authkey = authKey,RequestHttpMethod = new HttpMethod("POST"),RequestHeaders = new System.Collections.Generic.Dictionary<string, string>(),ResponseHeaders = new System.Collections.Generic.Dictionary<string, string>(),PathParams = new System.Collections.Generic.List<object>(),QueryParams = new System.Collections.Generic.Dictionary<string, object>()};
-             ((System.Collections.Generic.List<object>)requestDetail.PathParams).Add(deviceId);
+             requestDetail.PathParams.Add(deviceId);
              requestDetail.Entity = remoteCommandExecutionRequest;
              requestDetail.ResponseHeaders.Add("Content-Type", "application/json");
              requestDetail.RequestHeaders.Add("Accept", "application/json");
@@ -51,8 +51,8 @@ namespace SYSADEX.SDK.DeviceConnect.Api
             // first, then executionId. Swapping the two Add calls would swap the values in the
             // path.
             SysadexRequestDetails requestDetail = new SysadexRequestDetails(){URL = "/dconnect/api/v1/user/devices/{deviceId}/commands/{executionId}/status",Authkey = authKey,RequestHttpMethod = new HttpMethod("GET"),RequestHeaders = new System.Collections.Generic.Dictionary<string, string>(),ResponseHeaders = new System.Collections.Generic.Dictionary<string, string>(),PathParams = new System.Collections.Generic.List<object>(),QueryParams = new System.Collections.Generic.Dictionary<string, object>()};
-            ((System.Collections.Generic.List<object>)requestDetail.PathParams).Add(deviceId);
-            ((System.Collections.Generic.List<object>)requestDetail.PathParams).Add(executionId);
+            requestDetail.PathParams.Add(deviceId);
+            requestDetail.PathParams.Add(executionId);
             requestDetail.RequestHeaders.Add("Accept", "application/json");
             return this.Execute<CommandExecutionStatusResponse>(requestDetail);
         }
@@ -60,8 +60,8 @@ namespace SYSADEX.SDK.DeviceConnect.Api
         public async Task<CommandExecutionStatusResponse> GetCommandExecutionStatusAsync(string deviceId, string executionId, UserAuthKey authKey)
         {
             SysadexRequestDetails requestDetail = new SysadexRequestDetails(){URL = "/dconnect/api/v1/user/devices/{deviceId}/commands/{executionId}/status",Authkey = authKey,RequestHttpMethod = new HttpMethod("GET"),RequestHeaders = new System.Collections.Generic.Dictionary<string, string>(),ResponseHeaders = new System.Collections.Generic.Dictionary<string, string>(),PathParams = new System.Collections.Generic.List<object>(),QueryParams = new System.Collections.Generic.Dictionary<string, object>()};
-             ((System.Collections.Generic.List<object>)requestDetail.PathParams).Add(deviceId);
-             ((System.Collections.Generic.List<object>)requestDetail.PathParams).Add(executionId);
+             requestDetail.PathParams.Add(deviceId);
+             requestDetail.PathParams.Add(executionId);
              requestDetail.RequestHeaders.Add("Accept", "application/json");
             return await this.ExecuteAsync<CommandExecutionStatusResponse>(requestDetail);
         }

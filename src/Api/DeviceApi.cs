@@ -20,7 +20,7 @@ namespace SYSADEX.SDK.DeviceConnect.Api
         public DeviceDetailsResponse GetDeviceDetails(string deviceId, UserAuthKey authKey)
         {
             SysadexRequestDetails requestDetail = new SysadexRequestDetails(){URL = "/dconnect/api/v1/user/devices/{deviceId}/details",Authkey = authKey,RequestHttpMethod = new HttpMethod("GET"),RequestHeaders = new System.Collections.Generic.Dictionary<string, string>(),ResponseHeaders = new System.Collections.Generic.Dictionary<string, string>(),PathParams = new System.Collections.Generic.List<object>(),QueryParams = new System.Collections.Generic.Dictionary<string, object>()};
-            ((System.Collections.Generic.List<object>)requestDetail.PathParams).Add(deviceId);
+            requestDetail.PathParams.Add(deviceId);
             requestDetail.RequestHeaders.Add("Accept", "application/json");
             return this.Execute<DeviceDetailsResponse>(requestDetail);
         }
@@ -28,7 +28,7 @@ namespace SYSADEX.SDK.DeviceConnect.Api
         public async Task<DeviceDetailsResponse> GetDeviceDetailsAsync(string deviceId, UserAuthKey authKey)
         {
             SysadexRequestDetails requestDetail = new SysadexRequestDetails(){URL = "/dconnect/api/v1/user/devices/{deviceId}/details",Authkey = authKey,RequestHttpMethod = new HttpMethod("GET"),RequestHeaders = new System.Collections.Generic.Dictionary<string, string>(),ResponseHeaders = new System.Collections.Generic.Dictionary<string, string>(),PathParams = new System.Collections.Generic.List<object>(),QueryParams = new System.Collections.Generic.Dictionary<string, object>()};
-             ((System.Collections.Generic.List<object>)requestDetail.PathParams).Add(deviceId);
+             requestDetail.PathParams.Add(deviceId);
              requestDetail.RequestHeaders.Add("Accept", "application/json");
             return await this.ExecuteAsync<DeviceDetailsResponse>(requestDetail);
         }
@@ -41,7 +41,7 @@ namespace SYSADEX.SDK.DeviceConnect.Api
         {
             // The single deviceId is added to PathParams to fill the {deviceId} placeholder.
             SysadexRequestDetails requestDetail = new SysadexRequestDetails(){URL = "/dconnect/api/v2/user/devices/{deviceId}/status",Authkey = authKey,RequestHttpMethod = new HttpMethod("GET"),RequestHeaders = new System.Collections.Generic.Dictionary<string, string>(),ResponseHeaders = new System.Collections.Generic.Dictionary<string, string>(),PathParams = new System.Collections.Generic.List<object>(),QueryParams = new System.Collections.Generic.Dictionary<string, object>()};
-            ((System.Collections.Generic.List<object>)requestDetail.PathParams).Add(deviceId);
+            requestDetail.PathParams.Add(deviceId);
             requestDetail.RequestHeaders.Add("Accept", "application/json");
             return this.Execute<DeviceStatusResponseV2>(requestDetail);
         }
@@ -49,7 +49,7 @@ namespace SYSADEX.SDK.DeviceConnect.Api
         public async Task<DeviceStatusResponseV2> GetDeviceStatusv2Async(string deviceId, UserAuthKey authKey)
         {
             SysadexRequestDetails requestDetail = new SysadexRequestDetails(){URL = "/dconnect/api/v2/user/devices/{deviceId}/status",Authkey = authKey,RequestHttpMethod = new HttpMethod("GET"),RequestHeaders = new System.Collections.Generic.Dictionary<string, string>(),ResponseHeaders = new System.Collections.Generic.Dictionary<string, string>(),PathParams = new System.Collections.Generic.List<object>(),QueryParams = new System.Collections.Generic.Dictionary<string, object>()};
-             ((System.Collections.Generic.List<object>)requestDetail.PathParams).Add(deviceId);
+             requestDetail.PathParams.Add(deviceId);
              requestDetail.RequestHeaders.Add("Accept", "application/json");
             return await this.ExecuteAsync<DeviceStatusResponseV2>(requestDetail);
         }
@@ -57,7 +57,7 @@ namespace SYSADEX.SDK.DeviceConnect.Api
         public GetFirmwareResponse GetFirmware(string deviceId, UserAuthKey authKey)
         {
             SysadexRequestDetails requestDetail = new SysadexRequestDetails(){URL = "/dconnect/api/v1/user/devices/{deviceId}/getfirmwareinfo",Authkey = authKey,RequestHttpMethod = new HttpMethod("GET"),RequestHeaders = new System.Collections.Generic.Dictionary<string, string>(),ResponseHeaders = new System.Collections.Generic.Dictionary<string, string>(),PathParams = new System.Collections.Generic.List<object>(),QueryParams = new System.Collections.Generic.Dictionary<string, object>()};
-            ((System.Collections.Generic.List<object>)requestDetail.PathParams).Add(deviceId);
+            requestDetail.PathParams.Add(deviceId);
             requestDetail.RequestHeaders.Add("Accept", "application/json");
             return this.Execute<GetFirmwareResponse>(requestDetail);
         }
@@ -65,7 +65,7 @@ namespace SYSADEX.SDK.DeviceConnect.Api
         public async Task<GetFirmwareResponse> GetFirmwareAsync(string deviceId, UserAuthKey authKey)
         {
             SysadexRequestDetails requestDetail = new SysadexRequestDetails(){URL = "/dconnect/api/v1/user/devices/{deviceId}/getfirmwareinfo",Authkey = authKey,RequestHttpMethod = new HttpMethod("GET"),RequestHeaders = new System.Collections.Generic.Dictionary<string, string>(),ResponseHeaders = new System.Collections.Generic.Dictionary<string, string>(),PathParams = new System.Collections.Generic.List<object>(),QueryParams = new System.Collections.Generic.Dictionary<string, object>()};
-             ((System.Collections.Generic.List<object>)requestDetail.PathParams).Add(deviceId);
+             requestDetail.PathParams.Add(deviceId);
              requestDetail.RequestHeaders.Add("Accept", "application/json");
             return await this.ExecuteAsync<GetFirmwareResponse>(requestDetail);
         }
@@ -76,7 +76,7 @@ namespace SYSADEX.SDK.DeviceConnect.Api
         public LinkedUserResponse GetLinkedUserList(string deviceId, UserAuthKey authKey)
         {
             SysadexRequestDetails requestDetail = new SysadexRequestDetails(){URL = "/dconnect/api/v1/user/devices/{deviceId}/listusers",Authkey = authKey,RequestHttpMethod = new HttpMethod("GET"),RequestHeaders = new System.Collections.Generic.Dictionary<string, string>(),ResponseHeaders = new System.Collections.Generic.Dictionary<string, string>(),PathParams = new System.Collections.Generic.List<object>(),QueryParams = new System.Collections.Generic.Dictionary<string, object>()};
-            ((System.Collections.Generic.List<object>)requestDetail.PathParams).Add(deviceId);
+            requestDetail.PathParams.Add(deviceId);
             requestDetail.RequestHeaders.Add("Accept", "application/json");
             return this.Execute<LinkedUserResponse>(requestDetail);
         }
@@ -84,7 +84,7 @@ namespace SYSADEX.SDK.DeviceConnect.Api
         public async Task<LinkedUserResponse> GetLinkedUserListAsync(string deviceId, UserAuthKey authKey)
         {
             SysadexRequestDetails requestDetail = new SysadexRequestDetails(){URL = "/dconnect/api/v1/user/devices/{deviceId}/listusers",Authkey = authKey,RequestHttpMethod = new HttpMethod("GET"),RequestHeaders = new System.Collections.Generic.Dictionary<string, string>(),ResponseHeaders = new System.Collections.Generic.Dictionary<string, string>(),PathParams = new System.Collections.Generic.List<object>(),QueryParams = new System.Collections.Generic.Dictionary<string, object>()};
-             ((System.Collections.Generic.List<object>)requestDetail.PathParams).Add(deviceId);
+             requestDetail.PathParams.Add(deviceId);
              requestDetail.RequestHeaders.Add("Accept", "application/json");
             return await this.ExecuteAsync<LinkedUserResponse>(requestDetail);
         }
