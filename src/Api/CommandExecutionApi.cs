@@ -21,7 +21,7 @@ namespace SYSADEX.SDK.DeviceConnect.Api
         {
             // The URL keeps the {deviceId} placeholder. The value is passed through PathParams for
             // the base client to put into the path.
-            SysadexRequestDetails requestDetail = new SysadexRequestDetails(){URL = "/dconnect/api/v1/user/devices/{deviceId}/command",Authkey = authKey,RequestHttpMethod = new HttpMethod("POST"),RequestHeaders = new System.Collections.Generic.Dictionary<string, string>(),ResponseHeaders = new System.Collections.Generic.Dictionary<string, string>(),PathParams = new System.Collections.Generic.List<object>(),QueryParams = new System.Collections.Generic.Dictionary<string, object>()};
+            SysadexRequestDetails requestDetail = new SysadexRequestDetails(){URL = "/dconnect/api/v1/user/devices/{deviceId}/command",Authkey = authKey,RequestHttpMethod = HttpMethod.Post,RequestHeaders = new System.Collections.Generic.Dictionary<string, string>(),ResponseHeaders = new System.Collections.Generic.Dictionary<string, string>(),PathParams = new System.Collections.Generic.List<object>(),QueryParams = new System.Collections.Generic.Dictionary<string, object>()};
             requestDetail.PathParams.Add(deviceId);
             // The request object becomes the POST body. Its null members are omitted by the data
             // contract.
@@ -33,7 +33,7 @@ namespace SYSADEX.SDK.DeviceConnect.Api
 
         public async Task<CommandExecutionResponse> ExecuteRemoteCommandAsync(string deviceId, RemoteCommandExecutionRequest remoteCommandExecutionRequest, UserAuthKey authKey)
         {
-            SysadexRequestDetails requestDetail = new SysadexRequestDetails(){URL = "/dconnect/api/v1/user/devices/{deviceId}/command",Authkey = authKey,RequestHttpMethod = new HttpMethod("POST"),RequestHeaders = new System.Collections.Generic.Dictionary<string, string>(),ResponseHeaders = new System.Collections.Generic.Dictionary<string, string>(),PathParams = new System.Collections.Generic.List<object>(),QueryParams = new System.Collections.Generic.Dictionary<string, object>()};
+            SysadexRequestDetails requestDetail = new SysadexRequestDetails(){URL = "/dconnect/api/v1/user/devices/{deviceId}/command",Authkey = authKey,RequestHttpMethod = HttpMethod.Post,RequestHeaders = new System.Collections.Generic.Dictionary<string, string>(),ResponseHeaders = new System.Collections.Generic.Dictionary<string, string>(),PathParams = new System.Collections.Generic.List<object>(),QueryParams = new System.Collections.Generic.Dictionary<string, object>()};
              requestDetail.PathParams.Add(deviceId);
              requestDetail.Entity = remoteCommandExecutionRequest;
              requestDetail.ResponseHeaders.Add("Content-Type", "application/json");
@@ -50,7 +50,7 @@ namespace SYSADEX.SDK.DeviceConnect.Api
             // PathParams are added in the same order as the placeholders in the URL: deviceId
             // first, then executionId. Swapping the two Add calls would swap the values in the
             // path.
-            SysadexRequestDetails requestDetail = new SysadexRequestDetails(){URL = "/dconnect/api/v1/user/devices/{deviceId}/commands/{executionId}/status",Authkey = authKey,RequestHttpMethod = new HttpMethod("GET"),RequestHeaders = new System.Collections.Generic.Dictionary<string, string>(),ResponseHeaders = new System.Collections.Generic.Dictionary<string, string>(),PathParams = new System.Collections.Generic.List<object>(),QueryParams = new System.Collections.Generic.Dictionary<string, object>()};
+            SysadexRequestDetails requestDetail = new SysadexRequestDetails(){URL = "/dconnect/api/v1/user/devices/{deviceId}/commands/{executionId}/status",Authkey = authKey,RequestHttpMethod = HttpMethod.Get,RequestHeaders = new System.Collections.Generic.Dictionary<string, string>(),ResponseHeaders = new System.Collections.Generic.Dictionary<string, string>(),PathParams = new System.Collections.Generic.List<object>(),QueryParams = new System.Collections.Generic.Dictionary<string, object>()};
             requestDetail.PathParams.Add(deviceId);
             requestDetail.PathParams.Add(executionId);
             requestDetail.RequestHeaders.Add("Accept", "application/json");
@@ -59,7 +59,7 @@ namespace SYSADEX.SDK.DeviceConnect.Api
 
         public async Task<CommandExecutionStatusResponse> GetCommandExecutionStatusAsync(string deviceId, string executionId, UserAuthKey authKey)
         {
-            SysadexRequestDetails requestDetail = new SysadexRequestDetails(){URL = "/dconnect/api/v1/user/devices/{deviceId}/commands/{executionId}/status",Authkey = authKey,RequestHttpMethod = new HttpMethod("GET"),RequestHeaders = new System.Collections.Generic.Dictionary<string, string>(),ResponseHeaders = new System.Collections.Generic.Dictionary<string, string>(),PathParams = new System.Collections.Generic.List<object>(),QueryParams = new System.Collections.Generic.Dictionary<string, object>()};
+            SysadexRequestDetails requestDetail = new SysadexRequestDetails(){URL = "/dconnect/api/v1/user/devices/{deviceId}/commands/{executionId}/status",Authkey = authKey,RequestHttpMethod = HttpMethod.Get,RequestHeaders = new System.Collections.Generic.Dictionary<string, string>(),ResponseHeaders = new System.Collections.Generic.Dictionary<string, string>(),PathParams = new System.Collections.Generic.List<object>(),QueryParams = new System.Collections.Generic.Dictionary<string, object>()};
              requestDetail.PathParams.Add(deviceId);
              requestDetail.PathParams.Add(executionId);
              requestDetail.RequestHeaders.Add("Accept", "application/json");

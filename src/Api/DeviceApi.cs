@@ -19,7 +19,7 @@ namespace SYSADEX.SDK.DeviceConnect.Api
 
         public DeviceDetailsResponse GetDeviceDetails(string deviceId, UserAuthKey authKey)
         {
-            SysadexRequestDetails requestDetail = new SysadexRequestDetails(){URL = "/dconnect/api/v1/user/devices/{deviceId}/details",Authkey = authKey,RequestHttpMethod = new HttpMethod("GET"),RequestHeaders = new System.Collections.Generic.Dictionary<string, string>(),ResponseHeaders = new System.Collections.Generic.Dictionary<string, string>(),PathParams = new System.Collections.Generic.List<object>(),QueryParams = new System.Collections.Generic.Dictionary<string, object>()};
+            SysadexRequestDetails requestDetail = new SysadexRequestDetails(){URL = "/dconnect/api/v1/user/devices/{deviceId}/details",Authkey = authKey,RequestHttpMethod = HttpMethod.Get,RequestHeaders = new System.Collections.Generic.Dictionary<string, string>(),ResponseHeaders = new System.Collections.Generic.Dictionary<string, string>(),PathParams = new System.Collections.Generic.List<object>(),QueryParams = new System.Collections.Generic.Dictionary<string, object>()};
             requestDetail.PathParams.Add(deviceId);
             requestDetail.RequestHeaders.Add("Accept", "application/json");
             return this.Execute<DeviceDetailsResponse>(requestDetail);
@@ -27,7 +27,7 @@ namespace SYSADEX.SDK.DeviceConnect.Api
 
         public async Task<DeviceDetailsResponse> GetDeviceDetailsAsync(string deviceId, UserAuthKey authKey)
         {
-            SysadexRequestDetails requestDetail = new SysadexRequestDetails(){URL = "/dconnect/api/v1/user/devices/{deviceId}/details",Authkey = authKey,RequestHttpMethod = new HttpMethod("GET"),RequestHeaders = new System.Collections.Generic.Dictionary<string, string>(),ResponseHeaders = new System.Collections.Generic.Dictionary<string, string>(),PathParams = new System.Collections.Generic.List<object>(),QueryParams = new System.Collections.Generic.Dictionary<string, object>()};
+            SysadexRequestDetails requestDetail = new SysadexRequestDetails(){URL = "/dconnect/api/v1/user/devices/{deviceId}/details",Authkey = authKey,RequestHttpMethod = HttpMethod.Get,RequestHeaders = new System.Collections.Generic.Dictionary<string, string>(),ResponseHeaders = new System.Collections.Generic.Dictionary<string, string>(),PathParams = new System.Collections.Generic.List<object>(),QueryParams = new System.Collections.Generic.Dictionary<string, object>()};
              requestDetail.PathParams.Add(deviceId);
              requestDetail.RequestHeaders.Add("Accept", "application/json");
             return await this.ExecuteAsync<DeviceDetailsResponse>(requestDetail);
@@ -40,7 +40,7 @@ namespace SYSADEX.SDK.DeviceConnect.Api
         public DeviceStatusResponseV2 GetDeviceStatusv2(string deviceId, UserAuthKey authKey)
         {
             // The single deviceId is added to PathParams to fill the {deviceId} placeholder.
-            SysadexRequestDetails requestDetail = new SysadexRequestDetails(){URL = "/dconnect/api/v2/user/devices/{deviceId}/status",Authkey = authKey,RequestHttpMethod = new HttpMethod("GET"),RequestHeaders = new System.Collections.Generic.Dictionary<string, string>(),ResponseHeaders = new System.Collections.Generic.Dictionary<string, string>(),PathParams = new System.Collections.Generic.List<object>(),QueryParams = new System.Collections.Generic.Dictionary<string, object>()};
+            SysadexRequestDetails requestDetail = new SysadexRequestDetails(){URL = "/dconnect/api/v2/user/devices/{deviceId}/status",Authkey = authKey,RequestHttpMethod = HttpMethod.Get,RequestHeaders = new System.Collections.Generic.Dictionary<string, string>(),ResponseHeaders = new System.Collections.Generic.Dictionary<string, string>(),PathParams = new System.Collections.Generic.List<object>(),QueryParams = new System.Collections.Generic.Dictionary<string, object>()};
             requestDetail.PathParams.Add(deviceId);
             requestDetail.RequestHeaders.Add("Accept", "application/json");
             return this.Execute<DeviceStatusResponseV2>(requestDetail);
@@ -48,7 +48,7 @@ namespace SYSADEX.SDK.DeviceConnect.Api
 
         public async Task<DeviceStatusResponseV2> GetDeviceStatusv2Async(string deviceId, UserAuthKey authKey)
         {
-            SysadexRequestDetails requestDetail = new SysadexRequestDetails(){URL = "/dconnect/api/v2/user/devices/{deviceId}/status",Authkey = authKey,RequestHttpMethod = new HttpMethod("GET"),RequestHeaders = new System.Collections.Generic.Dictionary<string, string>(),ResponseHeaders = new System.Collections.Generic.Dictionary<string, string>(),PathParams = new System.Collections.Generic.List<object>(),QueryParams = new System.Collections.Generic.Dictionary<string, object>()};
+            SysadexRequestDetails requestDetail = new SysadexRequestDetails(){URL = "/dconnect/api/v2/user/devices/{deviceId}/status",Authkey = authKey,RequestHttpMethod = HttpMethod.Get,RequestHeaders = new System.Collections.Generic.Dictionary<string, string>(),ResponseHeaders = new System.Collections.Generic.Dictionary<string, string>(),PathParams = new System.Collections.Generic.List<object>(),QueryParams = new System.Collections.Generic.Dictionary<string, object>()};
              requestDetail.PathParams.Add(deviceId);
              requestDetail.RequestHeaders.Add("Accept", "application/json");
             return await this.ExecuteAsync<DeviceStatusResponseV2>(requestDetail);
@@ -56,7 +56,7 @@ namespace SYSADEX.SDK.DeviceConnect.Api
 
         public GetFirmwareResponse GetFirmware(string deviceId, UserAuthKey authKey)
         {
-            SysadexRequestDetails requestDetail = new SysadexRequestDetails(){URL = "/dconnect/api/v1/user/devices/{deviceId}/getfirmwareinfo",Authkey = authKey,RequestHttpMethod = new HttpMethod("GET"),RequestHeaders = new System.Collections.Generic.Dictionary<string, string>(),ResponseHeaders = new System.Collections.Generic.Dictionary<string, string>(),PathParams = new System.Collections.Generic.List<object>(),QueryParams = new System.Collections.Generic.Dictionary<string, object>()};
+            SysadexRequestDetails requestDetail = new SysadexRequestDetails(){URL = "/dconnect/api/v1/user/devices/{deviceId}/getfirmwareinfo",Authkey = authKey,RequestHttpMethod = HttpMethod.Get,RequestHeaders = new System.Collections.Generic.Dictionary<string, string>(),ResponseHeaders = new System.Collections.Generic.Dictionary<string, string>(),PathParams = new System.Collections.Generic.List<object>(),QueryParams = new System.Collections.Generic.Dictionary<string, object>()};
             requestDetail.PathParams.Add(deviceId);
             requestDetail.RequestHeaders.Add("Accept", "application/json");
             return this.Execute<GetFirmwareResponse>(requestDetail);
@@ -64,7 +64,7 @@ namespace SYSADEX.SDK.DeviceConnect.Api
 
         public async Task<GetFirmwareResponse> GetFirmwareAsync(string deviceId, UserAuthKey authKey)
         {
-            SysadexRequestDetails requestDetail = new SysadexRequestDetails(){URL = "/dconnect/api/v1/user/devices/{deviceId}/getfirmwareinfo",Authkey = authKey,RequestHttpMethod = new HttpMethod("GET"),RequestHeaders = new System.Collections.Generic.Dictionary<string, string>(),ResponseHeaders = new System.Collections.Generic.Dictionary<string, string>(),PathParams = new System.Collections.Generic.List<object>(),QueryParams = new System.Collections.Generic.Dictionary<string, object>()};
+            SysadexRequestDetails requestDetail = new SysadexRequestDetails(){URL = "/dconnect/api/v1/user/devices/{deviceId}/getfirmwareinfo",Authkey = authKey,RequestHttpMethod = HttpMethod.Get,RequestHeaders = new System.Collections.Generic.Dictionary<string, string>(),ResponseHeaders = new System.Collections.Generic.Dictionary<string, string>(),PathParams = new System.Collections.Generic.List<object>(),QueryParams = new System.Collections.Generic.Dictionary<string, object>()};
              requestDetail.PathParams.Add(deviceId);
              requestDetail.RequestHeaders.Add("Accept", "application/json");
             return await this.ExecuteAsync<GetFirmwareResponse>(requestDetail);
@@ -75,7 +75,7 @@ namespace SYSADEX.SDK.DeviceConnect.Api
         /// </summary>
         public LinkedUserResponse GetLinkedUserList(string deviceId, UserAuthKey authKey)
         {
-            SysadexRequestDetails requestDetail = new SysadexRequestDetails(){URL = "/dconnect/api/v1/user/devices/{deviceId}/listusers",Authkey = authKey,RequestHttpMethod = new HttpMethod("GET"),RequestHeaders = new System.Collections.Generic.Dictionary<string, string>(),ResponseHeaders = new System.Collections.Generic.Dictionary<string, string>(),PathParams = new System.Collections.Generic.List<object>(),QueryParams = new System.Collections.Generic.Dictionary<string, object>()};
+            SysadexRequestDetails requestDetail = new SysadexRequestDetails(){URL = "/dconnect/api/v1/user/devices/{deviceId}/listusers",Authkey = authKey,RequestHttpMethod = HttpMethod.Get,RequestHeaders = new System.Collections.Generic.Dictionary<string, string>(),ResponseHeaders = new System.Collections.Generic.Dictionary<string, string>(),PathParams = new System.Collections.Generic.List<object>(),QueryParams = new System.Collections.Generic.Dictionary<string, object>()};
             requestDetail.PathParams.Add(deviceId);
             requestDetail.RequestHeaders.Add("Accept", "application/json");
             return this.Execute<LinkedUserResponse>(requestDetail);
@@ -83,7 +83,7 @@ namespace SYSADEX.SDK.DeviceConnect.Api
 
         public async Task<LinkedUserResponse> GetLinkedUserListAsync(string deviceId, UserAuthKey authKey)
         {
-            SysadexRequestDetails requestDetail = new SysadexRequestDetails(){URL = "/dconnect/api/v1/user/devices/{deviceId}/listusers",Authkey = authKey,RequestHttpMethod = new HttpMethod("GET"),RequestHeaders = new System.Collections.Generic.Dictionary<string, string>(),ResponseHeaders = new System.Collections.Generic.Dictionary<string, string>(),PathParams = new System.Collections.Generic.List<object>(),QueryParams = new System.Collections.Generic.Dictionary<string, object>()};
+            SysadexRequestDetails requestDetail = new SysadexRequestDetails(){URL = "/dconnect/api/v1/user/devices/{deviceId}/listusers",Authkey = authKey,RequestHttpMethod = HttpMethod.Get,RequestHeaders = new System.Collections.Generic.Dictionary<string, string>(),ResponseHeaders = new System.Collections.Generic.Dictionary<string, string>(),PathParams = new System.Collections.Generic.List<object>(),QueryParams = new System.Collections.Generic.Dictionary<string, object>()};
              requestDetail.PathParams.Add(deviceId);
              requestDetail.RequestHeaders.Add("Accept", "application/json");
             return await this.ExecuteAsync<LinkedUserResponse>(requestDetail);
